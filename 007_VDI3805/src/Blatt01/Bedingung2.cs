@@ -1,0 +1,199 @@
+using VDI3805.Attributes;
+using VDI3805.Records;
+using System.ComponentModel;
+
+namespace VDI3805.Blatt01
+{
+    /// <summary>
+    /// Record 930.04 is registered with 930.03 as its parent type, so it is expected to follow a
+    /// 930.03 record in the hierarchy.
+    /// </summary>
+    [VdiRecord(1, "930.04", "Bedingung II (930.04)", "930.03")]
+	public class Bedingung2 : Vdi3805RecordIndexed
+	{
+        public Bedingung2(Vdi3805Library vdi3805Library, string originalData, VdiRecordInformation recordInformation) : base(vdi3805Library, originalData, recordInformation) { }
+
+        /// <summary>
+        /// Typed view of the base parent; yields null when the parent is not a ZubehörArtikel.
+        /// </summary>
+        [Browsable(false)]
+		public new ZubehörArtikel ParentRecord
+		    => base.ParentRecord as ZubehörArtikel;
+
+        #region VDI3805 PropertyChanged
+
+        // 03
+        private int? et;
+        /// <summary>
+        /// The number in VdiPropertyIndex is the field position in the record and must match the
+        /// two-digit prefix in DisplayName.
+        /// </summary>
+        [Category("Satzdaten")]
+        [VdiPropertyIndex(3, false)]
+        [DisplayName("03 - Kennung")]
+        [Description("> 0, ganzzahlig")]
+        public int? Kennung { get => et; set => et = value; }
+
+        // 04
+        private int? eu;
+        /// <summary>
+        /// When this is 3, field 05 stays empty and field 19 supplies the value that fields 06 and
+        /// 07 bound.
+        /// </summary>
+        [Category("Satzdaten")]
+        [VdiPropertyIndex(4, false)]
+        [DisplayName("04 - Beschriebener Wertebereich")]
+        [Description("1 = Anlagenparameter, 2 = Produkteigenschaften, 3 = Wert einer berechneten Produkteigenschaft (Lfd.-Nr. 5 bleibt in diesem Fall leer)")]
+        public int? Wertebereich { get => eu; set => eu = value; }
+
+        // 05
+        private int? ev;
+        /// <summary>
+        /// Holds a code from 1 to 9 that selects the parameter and so fixes the unit of fields 06
+        /// and 07.
+        /// </summary>
+        [Category("Satzdaten")]
+        [VdiPropertyIndex(5, false)]
+        [DisplayName("05 - Anlagenparameter")]
+        [Description("1. Betriebsdruck in Pa; 2. Gewicht in kg; 3. Massenstrom in kg/s; 4. Volumenstrom in m³/h; 5. Temperatur des Mediums in °C; 6. relative Feuchte in %; 7. Differenzdruck in Pa; 8. Betriebsspannung in V; 9. Stromaufnahme in A")]
+        public int? Anlagenparameter { get => ev; set => ev = value; }
+
+        // 06
+        private double? ew;
+        /// <summary>
+        /// Lower and upper bound are read in the unit chosen by field 05, for example kg when field
+        /// 05 is 2.
+        /// </summary>
+        [Category("Satzdaten")]
+        [VdiPropertyIndex(6, false)]
+        [DisplayName("06 - Unterer Anlagenparameterwert")]
+        [Description("je nach Anlagenparameterwert (Lfd. Nr. 5)")]
+        public double? UntererAnlagenparameterwert { get => ew; set => ew = value; }
+
+        // 07
+        private double? ex;
+        [Category("Satzdaten")]
+        [VdiPropertyIndex(7, false)]
+        [DisplayName("07 - Oberer Anlagenparameterwert")]
+        [Description("je nach Anlagenparameterwert (Lfd. Nr. 5)")]
+        public double? ObererAnlagenparameterwert { get => ex; set => ex = value; }
+
+        // 08
+        private string ey;
+        /// <summary>
+        /// Holds a record type identifier, so the condition points at a field of another record
+        /// rather than at a value.
+        /// </summary>
+        [Category("Satzdaten")]
+        [VdiPropertyIndex(8, false)]
+        [DisplayName("08 - 1. Hierachiestufe Produkteigenschaften")]
+        [Description("gültige Satzart")]
+        public string HierachiestufeProdukteigenschaften1 { get => ey; set => ey = value; }
+
+        // 09
+        private int? ez;
+        /// <summary>
+        /// Selects which field of the record type named in field 08 is compared.
+        /// </summary>
+        [Category("Satzdaten")]
+        [VdiPropertyIndex(9, false)]
+        [DisplayName("09 - 1. Hierachiestufe Feldindex")]
+        public int? HierachiestufeFeldindex1 { get => ez; set => ez = value; }
+
+        // 10
+        private int? fa;
+        /// <summary>
+        /// Decides whether fields 11 and 12 are compared as text (0) or as numbers (1), which is
+        /// why those two are kept as strings.
+        /// </summary>
+        [Category("Satzdaten")]
+        [VdiPropertyIndex(10, false)]
+        [DisplayName("10 - 1. Hierachiestufe Vergleich")]
+        [Description("0 = alphanumerisch, 1 = numerisch")]
+        public int? HierachiestufeVergleich1 { get => fa; set => fa = value; }
+
+        // 11
+        private string fb;
+        [Category("Satzdaten")]
+        [VdiPropertyIndex(11, false)]
+        [DisplayName("11 - 1. Hierachiestufe von Wert")]
+        [Description("Werttyp entsprechend Lfd. Nr. 9")]
+        public string HierachiestufeVonWert1 { get => fb; set => fb = value; }
+
+        // 12
+        private string fc;
+        [Category("Satzdaten")]
+        [VdiPropertyIndex(12, false)]
+        [DisplayName("12 - 1. Hierachiestufe bis Wert")]
+        [Description("Werttyp entsprechend Lfd. Nr. 9")]
+        public string HierachiestufeBisWert1 { get => fc; set => fc = value; }
+
+        // 13
+        private string fd;
+        /// <summary>
+        /// Second level follows the same pattern as fields 08 to 12, using field 15 for the
+        /// comparison mode of fields 16 and 17.
+        /// </summary>
+        [Category("Satzdaten")]
+        [VdiPropertyIndex(13, false)]
+        [DisplayName("13 - 2. Hierachiestufe Produkteigenschaften")]
+        [Description("gültige Satzart")]
+        public string HierachiestufeProdukteigenschaften2 { get => fd; set => fd = value; }
+
+        // 14
+        private int? fe;
+        [Category("Satzdaten")]
+        [VdiPropertyIndex(14, false)]
+        [DisplayName("14 - 2. Hierachiestufe Feldindex")]
+        public int? HierachiestufeFeldindex2 { get => fe; set => fe = value; }
+
+        // 15
+        private int? ff;
+        [Category("Satzdaten")]
+        [VdiPropertyIndex(15, false)]
+        [DisplayName("15 - 2. Hierachiestufe Vergleich")]
+        [Description("0 = alphanumerisch, 1 = numerisch")]
+        public int? HierachiestufeVergleich2 { get => ff; set => ff = value; }
+
+        // 16
+        private string fg;
+        [Category("Satzdaten")]
+        [VdiPropertyIndex(16, false)]
+        [DisplayName("16 - 2. Hierachiestufe von Wert")]
+        [Description("Werttyp entsprechend Lfd. Nr. 14")]
+        public string HierachiestufeVonWert2 { get => fg; set => fg = value; }
+
+        // 17
+        private string fh;
+        [Category("Satzdaten")]
+        [VdiPropertyIndex(17, false)]
+        [DisplayName("17 - 2. Hierachiestufe bis Wert")]
+        [Description("Werttyp entsprechend Lfd. Nr. 14")]
+        public string HierachiestufeBisWert2 { get => fh; set => fh = value; }
+
+        // 18
+        private string fi;
+        /// <summary>
+        /// Kept as a string although only 0 or 1 is allowed, so the value round-trips as it was
+        /// read.
+        /// </summary>
+        [Category("Satzdaten")]
+        [VdiPropertyIndex(18, false)]
+        [DisplayName("18 - Negierung der Bedingung")]
+        [Description("0 = Bedingung II wird NICHT negiert,1 = Bedingung II wird negiert")]
+        public string NegierungBedingun2 { get => fi; set => fi = value; }
+
+        // 19
+        private string fj;
+        /// <summary>
+        /// The result named here is checked against the range given in fields 06 and 07.
+        /// </summary>
+        [Category("Satzdaten")]
+        [VdiPropertyIndex(19, false)]
+        [DisplayName("19 - Name einer Funktikons-Ergebnisvariablen oder daraus gebildeter Term")]
+        [Description("Vergleich mit lfd.-Nr. 6 und 7")]
+        public string FunktionsErgebnisName { get => fj; set => fj = value; }
+
+        #endregion
+    }
+}
