@@ -6,7 +6,6 @@ using VDI3805;
 using VDI3805.Attributes;
 using VDI3805.Blatt01;
 using VDI3805.Records;
-using VDI3805.Types;
 using VDI3805Blatt02.Properties;
 using VDI3805Library = VDI3805.Vdi3805Library;
 

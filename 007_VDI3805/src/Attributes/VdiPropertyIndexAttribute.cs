@@ -17,5 +17,10 @@ namespace VDI3805.Attributes
 
         public int Index { get; private set; }
         public bool MulitlanguageProperty { get; private set; }
+
+        /// <summary>
+        /// Whether the field must be filled; set by name in the sheet assemblies that use it.
+        /// </summary>
+        public bool isMandatory { get; set; }
     }
 }
