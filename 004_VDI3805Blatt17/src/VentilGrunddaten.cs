@@ -82,8 +82,8 @@ namespace VDI3805Blatt17.Records
         /// </summary>
         protected override void InitializeProperties()
         {
-            Index160Kv = new RecordLink("160", this);
-            Index160Kvs = new RecordLink("160", this);
+            Index160Kv = new RecordLink("160", this, "110");
+            Index160Kvs = new RecordLink("160", this, "110");
 
             
             base.InitializeProperties();

@@ -299,7 +299,7 @@ namespace VDI3805
             if (ri != null)
                 rec = (Vdi3805Record)Activator.CreateInstance(ri.RecordType, this, line, ri);
             else
-                rec = new UnknownRecord(this, line, null);
+                rec = new UnknownRecord(this, line, null) { Satzart = satzArt };
             return rec;
         }
 

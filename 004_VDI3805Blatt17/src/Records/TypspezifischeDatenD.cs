@@ -36,8 +36,8 @@ namespace VDI3805Blatt17.Records
         /// </summary>
         protected override void InitializeProperties()
         {
-            Index160 = new RecordLink("160", this);
-            Index160_1 = new RecordLink("160", this);
+            Index160 = new RecordLink("160", this, "110");
+            Index160_1 = new RecordLink("160", this, "110");
             base.InitializeProperties();
         }
 

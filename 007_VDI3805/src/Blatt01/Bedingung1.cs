@@ -38,6 +38,28 @@ namespace VDI3805.Blatt01
         {
         }
 
+        protected override void InitializeProperties()
+        {
+            Index100 = new RecordLink("100", this);
+            Index110 = new RecordLink("110", this);
+            Index160 = new RecordLink("160", this);
+            Index200 = new RecordLink("200", this);
+            Index250 = new RecordLink("250", this);
+            Index260 = new RecordLink("260", this);
+            Index300 = new RecordLink("300", this);
+            Index350 = new RecordLink("350", this);
+            Index360 = new RecordLink("360", this);
+            Index400 = new RecordLink("400", this);
+            Index450 = new RecordLink("450", this);
+            Index460 = new RecordLink("460", this);
+            Index500 = new RecordLink("500", this);
+            Index550 = new RecordLink("550", this);
+            Index560 = new RecordLink("560", this);
+            Index700 = new RecordLink("700", this);
+            Index760 = new RecordLink("760", this);
+            base.InitializeProperties();
+        }
+
         /// <summary>
         /// Hidden from the grid. This is null if the parent is not a ZubehörAuswahl01.
         /// </summary>

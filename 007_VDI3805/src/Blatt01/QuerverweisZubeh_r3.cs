@@ -16,7 +16,7 @@ namespace VDI3805.Blatt01
         /// uses an "as" cast.
         /// </summary>
         [System.ComponentModel.Browsable(false)]
-        public new Variantenart ParentRecord
-            => _parentRecord as Variantenart;
+        public new ZubehörProduktelement ParentRecord
+            => _parentRecord as ZubehörProduktelement;
     }
 }

@@ -28,6 +28,12 @@ namespace VDI3805.Blatt01
         {
         }
 
+        protected override void InitializeProperties()
+        {
+            Index970_04 = new RecordLink("970.04", this, "970");
+            base.InitializeProperties();
+        }
+
         /// <summary>
         /// Hidden from the grid. The value is null when the parent is missing or is not an
         /// AllgemeineGeometriedaten record.

@@ -225,14 +225,21 @@ namespace VDI3805.Blatt01
         /// <inheritdoc/>
         public ZubehörHauptgruppe(Vdi3805Library vdi3805Library, string originalData, VdiRecordInformation recordInformation) : base(vdi3805Library, originalData, recordInformation) { }
 
+        /// <inheritdoc/>
+        protected override void InitializeProperties()
+        {
+            Index930 = new RecordLink("930", this);
+            base.InitializeProperties();
+        }
+
         [Browsable(false)]
         public ProduktHauptgruppeI ParentRecord => base.ParentRecord as ProduktHauptgruppeI;
 
         #endregion
 
         /// <summary>
-        /// Unlike the other links in this file, this one has a public setter and is not created in
-        /// InitializeProperties, so it stays null until something assigns it.
+        /// Unlike the other links in this file, this one has a public setter; it is created in
+        /// InitializeProperties like them.
         /// </summary>
         [Category("Satzdaten"), DisplayName("03 - Indexzeiger auf Satzart 930")]
         [Description("Satzart 930 enthält die Zubehör-Auswahl I."), VdiPropertyIndex(3)]

@@ -31,6 +31,12 @@ namespace VDI3805.Blatt01
         {
         }
 
+        protected override void InitializeProperties()
+        {
+            Index900 = new RecordLink("900", this);
+            base.InitializeProperties();
+        }
+
         [Browsable(false)]
         public ZubehörAuswahl01 ParentRecord
         {

@@ -24,6 +24,12 @@ namespace VDI3805.Blatt01
         {
         }
 
+        protected override void InitializeProperties()
+        {
+            Index930 = new RecordLink("930", this);
+            base.InitializeProperties();
+        }
+
         [Browsable(false)]
         public ZubehörAuswahl ParentRecord
         {

@@ -1,4 +1,3 @@
-using VDI3805.Blatt01;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -31,11 +30,11 @@ namespace VDI3805.Records.RecordLinks
     }
 
     /// <summary>
-    /// Ermittelt die vollständige Liste der verfügbaren Datenstze (Anschlussdaten)
+    /// Ermittelt die vollständige Liste der verfügbaren Datenstze (die Untersätze der Datensatzart dieses Links)
     /// </summary>
     public override IEnumerable<Vdi3805RecordIndexed> GetAvailableRecords()
     {
-      return _parentLinkFunction.Invoke().LinkedRecord.SubRecords.OfType<Anschlussdaten>().ToList();
+      return _parentLinkFunction.Invoke().LinkedRecord.SubRecords.OfType<Vdi3805RecordIndexed>().Where(r => r.Satzart == _satzart).ToList();
     }
 
     #endregion //Methods
