@@ -2,10 +2,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using Talrovel.FacetedSearch.Ranges;
-using Talrovel.FacetedSearch.Misc;
 using Talrovel.FacetedSearch.Persistance;
-using Talrovel.FacetedSearch.Util;
-using Talrovel.FacetedSearch.External;
 #endregion
 namespace Talrovel.FacetedSearch.Facets {
   public class DoubleRangeFacet : Facet<DoubleRange> {
@@ -30,30 +27,29 @@ namespace Talrovel.FacetedSearch.Facets {
       }   // foreach
       ranges = new RangeCollection<DoubleRange>();
       ranges.Add(new DoubleRange(double.MinValue, min-1, true, true));
-      // Point buckets step by 1 from min, e.g. 1.5 to 4.5 gives 1.5, 2.5, 3.5, 4.5.
+      // Buckets one wide from min, each excluding its end, e.g. 1.5 to 4.5 gives 1.5 - 2.5,
+      // 2.5 - 3.5, 3.5 - 4.5, 4.5 - 5.5.
       if (max-min < 20) {
         for (double i = min; i <=max; ++i)
-          ranges.Add(new DoubleRange(i, i, true, true));
+          ranges.Add(new DoubleRange(i, i+1, true, false));
       }  else {
         // The spread is at least 20, so the step is at least 1, e.g. min 0, max 100 gives step 5.
         double count = (max-min)/20;
         Step = count;
         // Aligns min down to a step multiple, then one step lower, e.g. 7 with step 5 gives 0.
         min -= min%count; min -= count;
-        if (min < 0 && (min+int.MinValue) < count)
-          min = int.MinValue;
         // Aligns max down, then two steps higher, e.g. 100 with step 5 gives 110.
         max -= max%count; max += 2*count;
-        if (max > max && (int.MaxValue-max) < count)
-          max = int.MaxValue;
+        // Each bucket runs from i up to the next bucket's start, which it excludes.
         for (double i = min; i < max; i += count) {
           // Shortens the last bucket so it ends at max.
           if (i + count > max)
             count = max-i;
-          ranges.Add(new DoubleRange(i, i+count-1, true, false));
+          ranges.Add(new DoubleRange(i, i+count, true, false));
         }   // for
       }   // if..else
-      ranges.Add(new DoubleRange(max, double.MaxValue, true, true));
+      // Open-ended bucket above max; max itself lies in the bucket before.
+      ranges.Add(new DoubleRange(max, double.MaxValue, false, true));
       BuildItems();
     }   // Initialize
   }   // DoubleRangeFacet

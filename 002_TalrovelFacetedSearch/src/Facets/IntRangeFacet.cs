@@ -2,10 +2,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using Talrovel.FacetedSearch.Ranges;
-using Talrovel.FacetedSearch.Misc;
 using Talrovel.FacetedSearch.Persistance;
-using Talrovel.FacetedSearch.Util;
-using Talrovel.FacetedSearch.External;
 #endregion
 namespace Talrovel.FacetedSearch.Facets {
   public class IntRangeFacet : Facet<IntRange> {
@@ -47,16 +44,18 @@ namespace Talrovel.FacetedSearch.Facets {
           min = int.MinValue;
         // Aligns max down, then two steps higher: 107 becomes 105, then 115.
         max -= max%count; max += 2*count;
-        if (max > max && (int.MaxValue-max) < count)
+        if (max > 0 && (int.MaxValue-max) < count)
           max = int.MaxValue;
+        // Each bucket runs from i up to the next bucket's start, which it excludes.
         for (int i = min; i < max; i += count) {
           // Shortens the last bucket so it ends at max.
           if (i + count > max)
             count = max-i;
-          ranges.Add(new IntRange(i, i+count-1, true, false));
+          ranges.Add(new IntRange(i, i+count, true, false));
         }   // for
       }   // if..else
-      ranges.Add(new IntRange(max, int.MaxValue, true, true));
+      // Open-ended bucket above max; max itself lies in the bucket before.
+      ranges.Add(new IntRange(max, int.MaxValue, false, true));
       BuildItems();
     }   // Initialize
   }   // IntRangeFacet

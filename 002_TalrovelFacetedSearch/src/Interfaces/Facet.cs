@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq.Expressions;
-using Talrovel.FacetedSearch.Util;
 namespace Talrovel.FacetedSearch.Interfaces {
   public interface IFacet {
     #region Properties

@@ -1,11 +1,11 @@
 using System;
 using Talrovel.FacetedSearch.Ranges;
-using Talrovel.FacetedSearch.Misc;
-using Talrovel.FacetedSearch.Util;
-using Talrovel.FacetedSearch.External;
 
 namespace Talrovel.FacetedSearch.Ranges {
   public class DoubleRange : Range<double> {
+    public DoubleRange(double start, double end, bool include, bool includeEnd)
+      : base(start, end, include, includeEnd) {
+    }   // DoubleRange
     /// <summary>
     /// Returns 0 only when Include, Start and End are exactly equal; any other case yields
     /// Mismatch.

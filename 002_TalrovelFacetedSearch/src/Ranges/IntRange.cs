@@ -1,11 +1,11 @@
 using System;
 using Talrovel.FacetedSearch.Ranges;
-using Talrovel.FacetedSearch.Misc;
-using Talrovel.FacetedSearch.Util;
-using Talrovel.FacetedSearch.External;
 
 namespace Talrovel.FacetedSearch.Ranges {
   public class IntRange : Range<int> {
+    public IntRange(int start, int end, bool include, bool includeEnd)
+      : base(start, end, include, includeEnd) {
+    }   // IntRange
     /// <summary>
     /// Returns 0 only when Include, Start and End all match; every other case yields Mismatch, so
     /// this tests equality rather than order.
