@@ -44,6 +44,8 @@ namespace VDI3805Editor.UI.Controls
         public Vdi3805ProductSelector()
         {
             InitializeComponent();
+            // The list shows the products that lie in every chosen value of the search.
+            FacetedSearchViewer.FacetedSearch.FilterChanged += (sender, e) => LbProducts.ItemsSource = FacetedSearchViewer.FacetedSearch.FilteredItems;
             var location = System.IO.Path.GetDirectoryName(GetType().Assembly.Location);
             string defaultFacetedSearchFile = "FacetedSearch.xml";
             // A file in a subfolder named for the two-letter UI language takes precedence over the

@@ -55,5 +55,23 @@ namespace VDI3805.Tests
             Assert.Equal(1, a1.Index);
             Assert.Null(a2.ParentRecord);
         }
+
+        [Fact]
+        public void SubRecordChangesAreAnnouncedForTheTree()
+        {
+            var parent = RecordInformation.Create<Vdi3805RecordSorted>("700;1", "110");
+            var a1 = RecordInformation.Create<Vdi3805RecordIndexed>("710.01", "700");
+            var a2 = RecordInformation.Create<Vdi3805RecordIndexed>("710.01", "700");
+            var announced = 0;
+            parent.PropertyChanged += (s, e) => { if (e.PropertyName == "VisibleSubRecords") announced++; };
+
+            parent.InsertSubRecord(a1);
+            parent.InsertSubRecord(a2);
+            Assert.Equal(2, announced);
+            parent.MoveUp(a2);
+            Assert.Equal(4, announced);
+            parent.RemoveSubRecord(a1);
+            Assert.Equal(5, announced);
+        }
     }
 }

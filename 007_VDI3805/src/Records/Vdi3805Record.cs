@@ -39,6 +39,8 @@ namespace VDI3805.Records
             _vdi3805Library = vdi3805Library;
             OriginalData = originalData;
             _recordInformation = recordInformation;
+            // VisibleSubRecords is read anew whenever a child is added, removed or moved.
+            _subRecords.CollectionChanged += (sender, e) => OnPropertyChanged("VisibleSubRecords");
             InitializeProperties();
         }
 
