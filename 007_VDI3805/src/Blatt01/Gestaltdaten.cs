@@ -24,16 +24,16 @@ namespace VDI3805.Blatt01
 
 		/// <summary>
 		/// Builds the eleven record links for fields 24 to 34. The material link always points at
-		/// 970.04; the reference-block links point at the record type named in this record's own
-		/// first field.
+		/// 970.04; the reference-block links point at the record type this record is registered
+		/// under.
 		/// </summary>
 		protected override void InitializeProperties()
 		{
-			// The first ';'-separated field is taken as the record type key, so the ten
-			// reference-block links below resolve against records of this same type (970.02,
-			// 970.03, ...), while the material link always targets 970.04. An empty OriginalData
-			// yields an empty key here, not an exception.
-			string recordIndex = OriginalData.Split(';')[0];
+			// The Satzart this record is registered under is taken as the record type key, so the
+			// ten reference-block links below resolve against records of this same type (970.02,
+			// 970.03, ...), while the material link always targets 970.04. A record made from an
+			// empty line already has it.
+			string recordIndex = RecordInformation.SatzArt;
 			Index970_04 = new RecordLink("970.04", this, "970");
 			// The links must exist before base.InitializeProperties runs, because the base fills
 			// properties from the data fields and these RecordLink instances are get-only from
