@@ -35,6 +35,12 @@ namespace VDI3805Editor.UI.Controls
         private void OkButton_OnClick(object sender, RoutedEventArgs e)
         {
             VDI3805.VdiRecordInformation recordInfo = selector.SelectedItem as VDI3805.VdiRecordInformation;
+            // With no child type to offer nothing is selected, and OK adds nothing.
+            if (recordInfo == null)
+            {
+                this.Close();
+                return;
+            }
             // The record type must have a constructor taking the library, a string and the record
             // information, in that order; passing string.Empty creates the record without content.
             var newRecord = Activator.CreateInstance(recordInfo.RecordType, new object[] { this._vdi3805Library, string.Empty, recordInfo }) as Vdi3805Record;

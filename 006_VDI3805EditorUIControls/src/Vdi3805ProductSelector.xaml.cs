@@ -30,15 +30,16 @@ namespace VDI3805Editor.UI.Controls
         /// </summary>
         public static void ProductsChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            IEnumerable newSource = (IEnumerable)e.NewValue;
+            // Null products are an empty list.
+            IEnumerable newSource = (IEnumerable)e.NewValue ?? new object[0];
             var tree = ((Vdi3805ProductSelector)d).FacetedSearchViewer;
             // Items that are not IProduct are skipped; if none are, the configuration stays as it
             // was.
             IProduct selectedProduct = newSource.OfType<IProduct>().FirstOrDefault();
            if (selectedProduct != null )
                tree.FacetedSearch.SelectConfiguration(selectedProduct.GetBlattNummer().ToString());
-            // The viewer gets the same sequence that was bound to Products.
-            tree.ItemsSource = (System.Collections.IEnumerable)e.NewValue;
+            // The viewer gets the same sequence that was bound to Products, or the empty list.
+            tree.ItemsSource = newSource;
         }
 
         public Vdi3805ProductSelector()

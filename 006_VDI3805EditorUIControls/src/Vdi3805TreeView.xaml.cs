@@ -85,6 +85,10 @@ namespace VDI3805Editor.UI.Controls
                     // Each level is searched inside the container found for the previous level,
                     // starting at the TreeView itself.
                     TreeViewItem t = tv.GetTreeViewItem(container, record);
+                    // A record the tree does not show (removed, or filtered out) ends the walk;
+                    // the item selected last stays selected.
+                    if (t == null)
+                        break;
                     t.IsSelected = true;
                     container = t;
                 }
