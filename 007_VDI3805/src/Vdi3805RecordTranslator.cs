@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows;
 using VDI3805.Records;
 using System.ComponentModel;
@@ -38,9 +39,12 @@ namespace VDI3805
                     var value = pi.PropertyInfo.GetValue(record, null);
                     if (value != null && !string.IsNullOrEmpty(value.ToString()))
                     {
-                        // A text holding a semicolon shifts later columns, and the import then
-                        // reads the wrong column.
-                        lines.Add(string.Join(";", record.GetRecordPath(), record.Satzart, pi.Index, record.RecordInformation.RecordDescription, pi.DisplayName, value));
+                        // A text holding a semicolon is put in double quotes, a quote in it
+                        // doubled, so it stays one column.
+                        var text = value.ToString();
+                        if (text.Contains(";"))
+                            text = "\"" + text.Replace("\"", "\"\"") + "\"";
+                        lines.Add(string.Join(";", record.GetRecordPath(), record.Satzart, pi.Index, record.RecordInformation.RecordDescription, pi.DisplayName, text));
                         count++;
                     }
                 }
@@ -60,7 +64,9 @@ namespace VDI3805
                 if (line == lines[0])
                     continue;
 
-                var values = line.Split(new[] { ';' });
+                // A field in double quotes may hold semicolons; a doubled quote in it is one quote.
+                var values = Regex.Matches(line, "(?<=^|;)(?:\"(?<quoted>(?:[^\"]|\"\")*)\"(?=;|$)|[^;]*)").Cast<Match>()
+                                  .Select(m => m.Groups["quoted"].Success ? m.Groups["quoted"].Value.Replace("\"\"", "\"") : m.Value).ToArray();
                 // Rows without a filled seventh column are not counted as import attempts.
                 if (values.Length > 6 && !string.IsNullOrEmpty(values[6]))
                 {

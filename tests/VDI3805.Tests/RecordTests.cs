@@ -28,6 +28,13 @@ namespace VDI3805.Tests
         }
 
         [Fact]
+        public void EmptyExpressionSolvesToNull()
+        {
+            var record = RecordInformation.Create<Vdi3805RecordSorted>("700;3;7", "110");
+            Assert.Null(record.SolveExpression(string.Empty));
+        }
+
+        [Fact]
         public void SubRecordsAreSortedByTypeAndNumberedPerType()
         {
             var parent = RecordInformation.Create<Vdi3805RecordSorted>("700;1", "110");

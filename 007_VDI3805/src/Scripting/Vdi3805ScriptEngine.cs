@@ -33,7 +33,8 @@ namespace VDI3805.Scripting
       try
       {
         CompileExpression(record);
-        object result = _compiledExpression.Execute(record);
+        // An empty expression is not compiled and solves to null.
+        object result = _compiledExpression == null ? null : _compiledExpression.Execute(record);
         return result;
       }
       finally
@@ -56,8 +57,6 @@ namespace VDI3805.Scripting
         string source = scriptTemplateContent.Replace("%EXPRESSION%", _expression);
         source = source.Replace("%RECORDTYPE%", record.GetType().FullName);
 
-        _recordType = record.GetType();
-
         CompilerParameters parameters = new CompilerParameters { GenerateExecutable = false, GenerateInMemory = true };
         parameters.ReferencedAssemblies.Add("System.dll");
         parameters.ReferencedAssemblies.Add("System.Core.dll");
@@ -74,6 +73,9 @@ namespace VDI3805.Scripting
           var types = assembly.GetExportedTypes();
           var scriptTemplateType = types.Single(t => t.GetInterface(typeof(IScriptTemplate).Name) != null);
           _compiledExpression = (IScriptTemplate)assembly.CreateInstance(scriptTemplateType.FullName);
+          // Only a script that compiled is kept for its record type; after a failure the next
+          // call compiles again.
+          _recordType = record.GetType();
         }
         else
         {

@@ -121,7 +121,7 @@ namespace VDI3805.Records.RecordLinks
     /// </summary>
     public override bool Equals(object obj)
     {
-      return obj != null && this.GetHashCode() == obj.GetHashCode();
+      return obj is RecordLink && this == (RecordLink)obj;
     }
 
     /// <summary>
