@@ -42,14 +42,14 @@ namespace Talrovel.FacetedSearch.Facets {
         min -= min%count; min -= count;
         if (min < 0 && (min+int.MinValue) < count)
           min = int.MinValue;
-        // Aligns max down, then two steps higher: 107 becomes 105, then 115.
-        max -= max%count; max += 2*count;
-        if (max > 0 && (int.MaxValue-max) < count)
-          max = int.MaxValue;
+        // Aligns max down, then two steps higher: 107 becomes 105, then 115; where two steps
+        // would pass int.MaxValue, max is int.MaxValue.
+        max -= max%count;
+        max = max > 0 && (int.MaxValue-max) < 2*count ? int.MaxValue : max + 2*count;
         // Each bucket runs from i up to the next bucket's start, which it excludes.
         for (int i = min; i < max; i += count) {
           // Shortens the last bucket so it ends at max.
-          if (i + count > max)
+          if (i > max - count)
             count = max-i;
           ranges.Add(new IntRange(i, i+count, true, false));
         }   // for
