@@ -153,10 +153,9 @@ namespace VDI3805Blatt02.Records
         {
             get
             {
-                // The cast assumes the parent record is always a ProduktHauptgruppeI; any other
-                // parent type throws InvalidCastException, and a null parent throws
-                // NullReferenceException. A null Nennweite formats as empty, e.g. "Name, DN ".
-                return (string.Format("{0}, DN {1}", ((ProduktHauptgruppeI)ParentRecord).Produktbezeichnung, Nennweite));
+                // A parent that is not a ProduktHauptgruppeII gives a null ParentRecord, which
+                // throws NullReferenceException. A null Nennweite formats as empty, e.g. "Name, DN ".
+                return (string.Format("{0}, DN {1}", ParentRecord.Produktbezeichnung, Nennweite));
             }
         }
         #endregion

@@ -64,7 +64,7 @@ namespace VDI3805.Blatt01
         }
 
         // 04
-        private string fk;
+        private string _symbolnummer;
         /// <summary>
         /// Geometry values below are kept as strings so the record text is written back unchanged
         /// instead of being reformatted as numbers.
@@ -73,10 +73,10 @@ namespace VDI3805.Blatt01
         [VdiPropertyIndex(4, false)]
         [DisplayName("04 - Symbolnummer")]
         [Description("Registriernummer nach DIN 30600")]
-        public string Symbolnummer { get => fk; set => fk = value; }
+        public string Symbolnummer { get => _symbolnummer; set => _symbolnummer = value; }
 
         // 05
-        private string fl;
+        private string _störraumform;
         /// <summary>
         /// Only the solid shapes QUAD to TOBU are allowed, and one solid per record.
         /// </summary>
@@ -84,34 +84,34 @@ namespace VDI3805.Blatt01
         [VdiPropertyIndex(5, false)]
         [DisplayName("05 - Störraumform (als 1 Baustein)")]
         [Description("(siehe VDI 3805 Blatt 1 Abschnitt 5.2.2.14.6), 9) QUAD bis 16) TOBU")]
-        public string Störraumform { get => fl; set => fl = value; }
+        public string Störraumform { get => _störraumform; set => _störraumform = value; }
 
         // 06
-        private string fm;
+        private string _positionX;
         [Category("Satzdaten")]
         [VdiPropertyIndex(6, false)]
         [DisplayName("06 - Position X")]
         [Description("mm")]
-        public string PositionX { get => fm; set => fm = value; }
+        public string PositionX { get => _positionX; set => _positionX = value; }
 
         // 07
-        private string fn;
+        private string _positionY;
         [Category("Satzdaten")]
         [VdiPropertyIndex(7, false)]
         [DisplayName("07 - Position Y")]
         [Description("mm")]
-        public string PositionY { get => fn; set => fn = value; }
+        public string PositionY { get => _positionY; set => _positionY = value; }
 
         // 08
-        private string fo;
+        private string _positionZ;
         [Category("Satzdaten")]
         [VdiPropertyIndex(8, false)]
         [DisplayName("08 - Position Z")]
         [Description("mm")]
-        public string PositionZ { get => fo; set => fo = value; }
+        public string PositionZ { get => _positionZ; set => _positionZ = value; }
 
         // 09
-        private string fp;
+        private string _x1;
         /// <summary>
         /// Fields 09 to 11 and 12 to 14 are unit vectors for the local x and y axes; in the example
         /// y = (0, 0.7071068, 0.7071068), whose length is about 1.
@@ -120,50 +120,50 @@ namespace VDI3805.Blatt01
         [VdiPropertyIndex(9, false)]
         [DisplayName("09 - X1 = X-Anteil der lokalen x-Achse")]
         [Description("normiert: z.B. 1.")]
-        public string X1 { get => fp; set => fp = value; }
+        public string X1 { get => _x1; set => _x1 = value; }
 
         // 10
-        private string fq;
+        private string _y1;
         [Category("Satzdaten")]
         [VdiPropertyIndex(10, false)]
         [DisplayName("10 - Y1 = Y-Anteil der lokalen x-Achse")]
         [Description("normiert: z.B. 0.")]
-        public string Y1 { get => fq; set => fq = value; }
+        public string Y1 { get => _y1; set => _y1 = value; }
 
         // 11
-        private string fr;
+        private string _z1;
         [Category("Satzdaten")]
         [VdiPropertyIndex(11, false)]
         [DisplayName("11 - Z1 = ZAnteil der lokalen x-Achse")]
         [Description("normiert: z.B. 0.")]
-        public string Z1 { get => fr; set => fr = value; }
+        public string Z1 { get => _z1; set => _z1 = value; }
 
         // 12
-        private string fs;
+        private string _x2;
         [Category("Satzdaten")]
         [VdiPropertyIndex(12, false)]
         [DisplayName("12 - X2 = X-Anteil der lokalen y-Achse")]
         [Description("normiert: z.B. 0.")]
-        public string X2 { get => fs; set => fs = value; }
+        public string X2 { get => _x2; set => _x2 = value; }
 
         // 13
-        private string ft;
+        private string _y2;
         [Category("Satzdaten")]
         [VdiPropertyIndex(13, false)]
         [DisplayName("13 - Y2 = Y-Anteil der lokalen y-Achse")]
         [Description("normiert: z.B. 0.7071068")]
-        public string Y2 { get => ft; set => ft = value; }
+        public string Y2 { get => _y2; set => _y2 = value; }
 
         // 14
-        private string fu;
+        private string _z2;
         [Category("Satzdaten")]
         [VdiPropertyIndex(14, false)]
         [DisplayName("14 - Z2 = Z-Anteil der lokalen y-Achse")]
         [Description("normiert: z.B. 0.7071068")]
-        public string Z2 { get => fu; set => fu = value; }
+        public string Z2 { get => _z2; set => _z2 = value; }
 
         // 15
-        private string fv;
+        private string _parameter1;
         /// <summary>
         /// What each of Parameter 1 to 10 means depends on the shape in field 05; values are in mm.
         /// </summary>
@@ -171,82 +171,82 @@ namespace VDI3805.Blatt01
         [VdiPropertyIndex(15, false)]
         [DisplayName("15 - Parameter 1")]
         [Description("mm (je Baustein)")]
-        public string Parameter1 { get => fv; set => fv = value; }
+        public string Parameter1 { get => _parameter1; set => _parameter1 = value; }
 
         // 16
-        private string fw;
+        private string _parameter2;
         [Category("Satzdaten")]
         [VdiPropertyIndex(16, false)]
         [DisplayName("16 - Parameter 2")]
         [Description("mm (je Baustein)")]
-        public string Parameter2 { get => fw; set => fw = value; }
+        public string Parameter2 { get => _parameter2; set => _parameter2 = value; }
 
         // 17
-        private string fx;
+        private string _parameter3;
         [Category("Satzdaten")]
         [VdiPropertyIndex(17, false)]
         [DisplayName("17 - Parameter 3")]
         [Description("mm (je Baustein)")]
-        public string Parameter3 { get => fx; set => fx = value; }
+        public string Parameter3 { get => _parameter3; set => _parameter3 = value; }
 
         // 18
-        private string fy;
+        private string _parameter4;
         [Category("Satzdaten")]
         [VdiPropertyIndex(18, false)]
         [DisplayName("18 - Parameter 4")]
         [Description("mm (je Baustein)")]
-        public string Parameter4 { get => fy; set => fy = value; }
+        public string Parameter4 { get => _parameter4; set => _parameter4 = value; }
 
         // 19
-        private string fz;
+        private string _parameter5;
         [Category("Satzdaten")]
         [VdiPropertyIndex(19, false)]
         [DisplayName("19 - Parameter 5")]
         [Description("mm (je Baustein)")]
-        public string Parameter5 { get => fz; set => fz = value; }
+        public string Parameter5 { get => _parameter5; set => _parameter5 = value; }
 
         // 20
-        private string ga;
+        private string _parameter6;
         [Category("Satzdaten")]
         [VdiPropertyIndex(20, false)]
         [DisplayName("20 - Parameter 6")]
         [Description("mm (je Baustein)")]
-        public string Parameter6 { get => ga; set => ga = value; }
+        public string Parameter6 { get => _parameter6; set => _parameter6 = value; }
 
         // 21
-        private string gb;
+        private string _parameter7;
         [Category("Satzdaten")]
         [VdiPropertyIndex(21, false)]
         [DisplayName("21 - Parameter 7")]
         [Description("mm (je Baustein)")]
-        public string Parameter7 { get => gb; set => gb = value; }
+        public string Parameter7 { get => _parameter7; set => _parameter7 = value; }
 
         // 22
-        private string gc;
+        private string _parameter8;
         [Category("Satzdaten")]
         [VdiPropertyIndex(22, false)]
         [DisplayName("22 - Parameter 8")]
         [Description("mm (je Baustein)")]
-        public string Parameter8 { get => gc; set => gc = value; }
+        public string Parameter8 { get => _parameter8; set => _parameter8 = value; }
 
         // 23
-        private string gd;
+        private string _parameter9;
         [Category("Satzdaten")]
         [VdiPropertyIndex(23, false)]
         [DisplayName("23 - Parameter 9")]
         [Description("mm (je Baustein)")]
-        public string Parameter9 { get => gd; set => gd = value; }
+        public string Parameter9 { get => _parameter9; set => _parameter9 = value; }
 
         // 24
-        private string ge;
+        private string _parameter10;
         [Category("Satzdaten")]
         [VdiPropertyIndex(24, false)]
         [DisplayName("24 - Parameter 10")]
         [Description("mm (je Baustein)")]
-        public string Parameter10 { get => ge; set => ge = value; }
+        public string Parameter10 { get => _parameter10; set => _parameter10 = value; }
 
         // 25
-        private RecordLink gf;
+        private RecordLink _index960;
         /// <summary>
         /// Valid indices are 1 to Int32.MaxValue; the setter is private, so callers change the link
         /// object rather than replace it.
@@ -257,8 +257,8 @@ namespace VDI3805.Blatt01
         [Description("1 bis 2147483647")]
         public RecordLink Index960
         {
-            get => gf;
-            private set => gf = value;
+            get => _index960;
+            private set => _index960 = value;
         }
 
         /// <summary>

@@ -33,21 +33,21 @@ namespace VDI3805.Blatt01
 			// ten reference-block links below resolve against records of this same type (970.02,
 			// 970.03, ...), while the material link always targets 970.04. A record made from an
 			// empty line already has it.
-			string recordIndex = RecordInformation.SatzArt;
+			string satzArt = RecordInformation.SatzArt;
 			Index970_04 = new RecordLink("970.04", this, "970");
 			// The links must exist before base.InitializeProperties runs, because the base fills
 			// properties from the data fields and these RecordLink instances are get-only from
 			// outside, so they cannot be created there.
-			Index970X01 = new RecordLink(recordIndex, this, "970");
-			Index970X02 = new RecordLink(recordIndex, this, "970");
-			Index970X03 = new RecordLink(recordIndex, this, "970");
-			Index970X04 = new RecordLink(recordIndex, this, "970");
-			Index970X05 = new RecordLink(recordIndex, this, "970");
-			Index970X06 = new RecordLink(recordIndex, this, "970");
-			Index970X07 = new RecordLink(recordIndex, this, "970");
-			Index970X08 = new RecordLink(recordIndex, this, "970");
-			Index970X09 = new RecordLink(recordIndex, this, "970");
-			Index970X10 = new RecordLink(recordIndex, this, "970");
+			Index970X01 = new RecordLink(satzArt, this, "970");
+			Index970X02 = new RecordLink(satzArt, this, "970");
+			Index970X03 = new RecordLink(satzArt, this, "970");
+			Index970X04 = new RecordLink(satzArt, this, "970");
+			Index970X05 = new RecordLink(satzArt, this, "970");
+			Index970X06 = new RecordLink(satzArt, this, "970");
+			Index970X07 = new RecordLink(satzArt, this, "970");
+			Index970X08 = new RecordLink(satzArt, this, "970");
+			Index970X09 = new RecordLink(satzArt, this, "970");
+			Index970X10 = new RecordLink(satzArt, this, "970");
 			// Called last so the base populates the links created above instead of finding them
 			// null.
 			base.InitializeProperties();

@@ -24,7 +24,7 @@ namespace VDI3805.Blatt01
         private string _ergänzungenBestellnummer;    // "zB Sonderfarbe XYZ, leer fals kein Ergänzungstext erforderlich";
         private string _kennungLabeling;             // "z.B. A+++, leer falls kein Labeling", "Immer gültig"
         private string _richtlinieLabel;             // "zB ErP_Richtlinie, leer falls keine Richtlinie";
-        private RecordLink _index960LabelNext;       // "zB Stardatensatz 960 Medianangaben, leer falls keine Labeling oder keine Grafik";
+        private RecordLink _index960Label;           // "zB Stardatensatz 960 Medianangaben, leer falls keine Labeling oder keine Grafik";
         private string _mengeneinheiten;             // "zB siehe Tabelle 2.2 => Verpackungseinheit";
         private double? _mengeProVerpackungseinheit; // "zB siehe Tabelle 2.1 => Verpackungsart";
         private string _nameVerpackungseinheit;      // "zB Metetware, Beutel";
@@ -109,7 +109,7 @@ namespace VDI3805.Blatt01
         /// </summary>
         [Category("Verweise"), DisplayName("13 - Labeling-Grafik")]
         [Description("z.B. Stardatensatz 960 Medianangaben, leer falls keine Labeling oder keine Grafik"), VdiPropertyIndex(13)]
-        public RecordLink Index960Label { get => _index960LabelNext; private set => _index960LabelNext = value; }
+        public RecordLink Index960Label { get => _index960Label; private set => _index960Label = value; }
 
         [Category("Satzdaten"), DisplayName("14 - Mengeneinheiten")]
         [Description("siehe Tabelle 2 - VDI 3805 Blatt 1"), VdiPropertyIndex(14)]

@@ -34,8 +34,7 @@ namespace VDI3805.Scripting
       {
         CompileExpression(record);
         // An empty expression is not compiled and solves to null.
-        object result = _compiledExpression == null ? null : _compiledExpression.Execute(record);
-        return result;
+        return _compiledExpression == null ? null : _compiledExpression.Execute(record);
       }
       finally
       {
