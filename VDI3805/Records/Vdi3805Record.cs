@@ -163,8 +163,7 @@ namespace VDI3805.Records
                         int? index = parts.Length > i - 1 && !string.IsNullOrEmpty(parts[i - 1])
                             ? int.Parse(parts[i - 1])
                             : (int?) null;
-                        object o = pi.GetValue(this, null);
-                        (o as RecordLink).Index = index;
+                        (pi.GetValue(this, null) as RecordLink).Index = index;
                     }
                     else
                     {
