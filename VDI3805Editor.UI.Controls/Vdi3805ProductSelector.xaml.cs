@@ -32,14 +32,14 @@ namespace VDI3805Editor.UI.Controls
         {
             // Null products are an empty list.
             IEnumerable newSource = (IEnumerable)e.NewValue ?? new object[0];
-            var tree = ((Vdi3805ProductSelector)d).FacetedSearchViewer;
+            var viewer = ((Vdi3805ProductSelector)d).FacetedSearchViewer;
             // Items that are not IProduct are skipped; if none are, the configuration stays as it
             // was.
-            IProduct selectedProduct = newSource.OfType<IProduct>().FirstOrDefault();
-           if (selectedProduct != null )
-               tree.FacetedSearch.SelectConfiguration(selectedProduct.GetBlattNummer().ToString());
+            IProduct firstProduct = newSource.OfType<IProduct>().FirstOrDefault();
+           if (firstProduct != null )
+               viewer.FacetedSearch.SelectConfiguration(firstProduct.GetBlattNummer().ToString());
             // The viewer gets the same sequence that was bound to Products, or the empty list.
-            tree.ItemsSource = newSource;
+            viewer.ItemsSource = newSource;
         }
 
         public Vdi3805ProductSelector()
@@ -51,9 +51,9 @@ namespace VDI3805Editor.UI.Controls
             string defaultFacetedSearchFile = "FacetedSearch.xml";
             // A file in a subfolder named for the two-letter UI language takes precedence over the
             // one next to the assembly; for German UI this is de\FacetedSearch.xml.
-            var culture = System.IO.Path.Combine(location, System.Globalization.CultureInfo.CurrentUICulture.TwoLetterISOLanguageName, defaultFacetedSearchFile);
+            var cultureFile = System.IO.Path.Combine(location, System.Globalization.CultureInfo.CurrentUICulture.TwoLetterISOLanguageName, defaultFacetedSearchFile);
             var nocultureOrDefaultFile = System.IO.Path.Combine(location, defaultFacetedSearchFile);
-            nocultureOrDefaultFile = System.IO.File.Exists(culture) ? culture : nocultureOrDefaultFile;
+            nocultureOrDefaultFile = System.IO.File.Exists(cultureFile) ? cultureFile : nocultureOrDefaultFile;
             // With neither file present the faceted search stays unconfigured.
             if (System.IO.File.Exists(nocultureOrDefaultFile))
                 FacetedSearchViewer.FacetedSearch.LoadFromFile(nocultureOrDefaultFile);
