@@ -166,13 +166,11 @@ namespace VDI3805
 
         public void Load(Stream stream)
         {
-            string str;
             using (var sr = new StreamReader(stream, Encoding.GetEncoding("iso-8859-1")))
             {
                 // CRLF is folded to LF before splitting, so both line endings give the same lines;
                 // a trailing newline leaves an empty last line, which ReadRecord skips.
-                str = sr.ReadToEnd().Replace(Environment.NewLine, "\n");
-                string[] lines = str.Split(new[] { '\n' });
+                string[] lines = sr.ReadToEnd().Replace(Environment.NewLine, "\n").Split(new[] { '\n' });
                 Load(lines);
             }
         }

@@ -452,8 +452,8 @@ namespace VDI3805.Records
 
         public object SolveExpression(string expression)
         {
-            var parser = new Vdi3805ScriptEngine(expression);
-            return parser.SolveExpression(this);
+            var engine = new Vdi3805ScriptEngine(expression);
+            return engine.SolveExpression(this);
         }
     }
 }
